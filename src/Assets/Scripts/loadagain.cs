@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class loadagain : MonoBehaviour
+{
+	public void OnStartGame(string sceneName)
+	{
+		Application.LoadLevel(sceneName);
+	}
+}
