@@ -15,15 +15,15 @@ public class ballcreater : MonoBehaviour
     }
     void create1()
 	{
-        GameObject prefabObj = Instantiate(prefab1, new Vector3(0, 5f, 0), Quaternion.identity);
+        Instantiate(prefab1, new Vector3(0, 5f, 0), Quaternion.identity);
     }
     void create2()
     {
-        GameObject prefabObj = Instantiate(prefab2, new Vector3(0, 5f, 0), Quaternion.identity);
+        Instantiate(prefab2, new Vector3(0, 5f, 0), Quaternion.identity);
     }
     void create3()
     {
-        GameObject prefabObj = Instantiate(prefab3, new Vector3(0, 5f, 0), Quaternion.identity);
+        Instantiate(prefab3, new Vector3(0, 5f, 0), Quaternion.identity);
     }
     // Update is called once per frame
     void Update()
@@ -31,7 +31,7 @@ public class ballcreater : MonoBehaviour
         int red = Random.Range(0, 750);
         if(red == 1)
 		{
-            GameObject prefabObj = Instantiate(prefab4, new Vector3(0, 4f, 0), Quaternion.identity);
+            Instantiate(prefab4, new Vector3(0, 4f, 0), Quaternion.identity);
         }
     }
 }
