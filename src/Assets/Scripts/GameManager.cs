@@ -83,9 +83,9 @@ public class GameManager : MonoBehaviour
 		scoreText.text = score.ToString();
 		
 	}
-	public void ChangeScorered(string wallName)
+	public void ChangeScorered(string paddleName)
 	{
-		if (wallName == "New Sprite")
+		if (paddleName == "New Sprite")
 		{
 			score = 0;
 
