@@ -4,11 +4,11 @@ public class controlred : MonoBehaviour
 {
     // Start is called before the first frame update
 
-    AudioSource audiob;
+    AudioSource audio;
     Rigidbody2D rigidbody2Dred;
     void Start()
     {
-        audiob = GetComponent<AudioSource>();
+        audio = GetComponent<AudioSource>();
         rigidbody2Dred = GetComponent<Rigidbody2D>();
         int direction = Random.Range(0, 2);
         float force_x = Random.Range(50, 150);
@@ -31,7 +31,7 @@ public class controlred : MonoBehaviour
         if (col.gameObject.name == "New Sprite")
         {
             GameManager.Instance.ChangeScorered(col.gameObject.name);
-            audiob.Play();          
+            audio.Play();          
         }
     }
 }
